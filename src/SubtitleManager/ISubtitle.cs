@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace SubtitleManager
+{
+    public interface ISubtitle
+    {
+        List<ISubtitleLine> Lines { get; set; }
+    }
+}

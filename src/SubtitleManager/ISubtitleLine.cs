@@ -1,0 +1,11 @@
+using System;
+
+namespace SubtitleManager
+{
+    public interface ISubtitleLine
+    {
+        TimeSpan Start { get; set; }
+        TimeSpan End { get; set; }
+        string Text { get; set; }
+    }
+}
