@@ -23,8 +23,7 @@ namespace SubtitleManager
                 if (string.IsNullOrWhiteSpace(line))
                     continue;
 
-                var subLine = new SrtSubtitleLine(line.Trim());
-                Lines.Add(subLine);
+                Lines.Add(new SrtSubtitleLine(line.Trim()));
             }
         }
                 
